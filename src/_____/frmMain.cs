@@ -1,18 +1,24 @@
 namespace 蓝天放大镜
 {
 	using System;
+	using System.Diagnostics;
 	using System.Drawing;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
+	using System.Threading;
 	using System.Windows.Forms;
+	using MyFormUtil;
+	using Prinenix;
+	using Prinenix.Timer;
+	using 蓝天放大镜.MultiLanguage;
 
 	public partial class frmMain : Form
 	{
 		private struct POINTAPI
 		{
-			public long x;
+			public int x;
 
-			public long y;
+			public int y;
 		}
 
 		private struct MOUSEHOOKSTRUCT
@@ -124,11 +130,34 @@ namespace 蓝天放大镜
 
 		private const int WM_MOUSEMOVE = 512;
 
+		private const int WM_HOTKEY = 786;
+
+		private const int HWND_TOPMOST = -1;
+
+		private const uint MOD_ALT = 1;
+
+		private const uint MOD_CONTROL = 2;
+
+		private const uint MOD_SHIFT = 4;
+
+		/// <summary>
+		/// 快捷键存储注册表地址，值为 Keys 的名称
+		/// </summary>
+		internal const string STR_HOTKEY_SUBKEY = "Software\\BlueSkyMagnifyer_CS";
+
+		internal const string STR_HOTKEY_SWITCH_VISIBLITY = "SwitchVisiblity";
+
+		internal const string STR_HOTKEY_ZOOM_BIG = "ZoomBig";
+
+		internal const string STR_HOTKEY_ZOOM_SMALL = "ZoomSmall";
+
 		private const double EDGE_CALC = 0.25;
 
 		private Size AreaSize;
 
 		private IMagnification MagnificationCtl;
+
+		private SimpleLoopChecker DrawTimer;
 
 		private bool m_Inited;
 
@@ -200,11 +229,12 @@ namespace 蓝天放大镜
 		private static extern IntPtr GetModuleHandle(string name);
 
 		[DllImport("user32.dll", EntryPoint = "WindowFromPoint")]
-		private static extern IntPtr WindowFromPoint(long X, long Y);
+		private static extern IntPtr WindowFromPoint(POINTAPI Point);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ChangedScale(ZoomScale data)
 		{
+			ChangeSize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -217,6 +247,11 @@ namespace 蓝天放大镜
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ChangeSize()
 		{
+			double zoom = (double)MagnificationCtl.Scale;
+			Size targetSize = new Size((int)(AreaSize.Width * zoom), (int)(AreaSize.Height * zoom));
+			// 按窗口当前的放大倍数取截取区域（即 AreaSize），以它的中心为新窗口中心
+			Rectangle captureRect = GetCaptureRectangle(Bounds, (double)Width / AreaSize.Width);
+			Bounds = new Rectangle(GetWindowPoint_FromCaptureRect_TaretSize(captureRect, targetSize, zoom), targetSize);
 		}
 
 		public bool Inited
@@ -237,191 +272,456 @@ namespace 蓝天放大镜
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmMain()
 		{
+			InitializeComponent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void HandlerOnMouseDown()
 		{
+			LastMousePostion = Control.MousePosition;
+			if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
+			{
+				// 超级移动：窗体自己跟随鼠标
+				Cursor = SuperMoveCur;
+				return;
+			}
+			// 普通移动：交给系统拖动，拖动中窗体收不到鼠标抬起，由钩子结束
+			Cursor = NormalMoveCur;
+			SetHook();
+			ReleaseCapture();
+			SendMessage(Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void HandlerOnMouseUp()
 		{
+			UnsetHook();
+			Cursor = NormalMoveCur;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetWindowTopMost()
 		{
+			SetWindowPos(Handle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void MoveToCenter()
 		{
+			Rectangle screen = Screen.FromControl(this).Bounds;
+			Location = new Point(screen.X + (screen.Width - Width) / 2, screen.Y + (screen.Height - Height) / 2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawData()
 		{
+			double zoom = (double)MagnificationCtl.Scale;
+			Rectangle real = Virtual2Real(ClientRectangle);
+			// 屏幕外的部分不复制
+			Rectangle captureRect = Rectangle.Intersect(GetCaptureRectangle(real, zoom), SystemInformation.VirtualScreen);
+			if (captureRect.IsEmpty)
+			{
+				return;
+			}
+			int centerX = real.X + real.Width / 2;
+			int centerY = real.Y + real.Height / 2;
+			Rectangle target = new Rectangle(centerX + (int)((captureRect.X - centerX) * zoom), centerY + (int)((captureRect.Y - centerY) * zoom), (int)(captureRect.Width * zoom), (int)(captureRect.Height * zoom));
+			using (Graphics g = CreateGraphics())
+			{
+				MagnificationCtl.Magnify(captureRect, g, Real2Virtual(target));
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetHook()
 		{
+			lock (lockerForHook)
+			{
+				SetHookDetailed();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UnsetHook()
 		{
+			lock (lockerForHook)
+			{
+				UnsetHookDetailed();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReSetHook()
 		{
+			lock (lockerForHook)
+			{
+				UnsetHookDetailed();
+				SetHookDetailed();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetHookDetailed()
 		{
+			if (hwndHook != IntPtr.Zero)
+			{
+				return;
+			}
+			TimestampForHook = Environment.TickCount;
+			hwndHook = SetWindowsHookEx(WH_MOUSE_LL, hookproc, GetModuleHandle(null), 0);
+			if (hwndHook == IntPtr.Zero)
+			{
+				Trace.WriteLine("SetWindowsHookEx failed: " + Marshal.GetLastWin32Error());
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UnsetHookDetailed()
 		{
+			if (hwndHook == IntPtr.Zero)
+			{
+				return;
+			}
+			UnhookWindowsHookEx(hwndHook);
+			hwndHook = IntPtr.Zero;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ProcessMouse(int nCode, IntPtr wParam, IntPtr lParam)
 		{
-			int result = 0;
+			TimestampForHook = Environment.TickCount;
+			if (nCode >= 0 && wParam.ToInt32() == WM_LBUTTONUP && IsWeNeed(lParam))
+			{
+				MSLLHOOKSTRUCT data = (MSLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(MSLLHOOKSTRUCT));
+				((frmMain)FromHandle(WindowFromPoint(data.pt))).HandlerOnMouseUp();
+			}
+			int result = CallNextHookEx(hwndHook, nCode, wParam, lParam);
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool IsWeNeed(IntPtr lParam)
 		{
-			bool result = false;
+			// 事件落在放大镜上
+			MSLLHOOKSTRUCT data = (MSLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(MSLLHOOKSTRUCT));
+			bool result = FromHandle(WindowFromPoint(data.pt)) is frmMain;
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void MakeHookAlive()
 		{
+			if (hwndHook == IntPtr.Zero)
+			{
+				return;
+			}
+			POINTAPI point = default(POINTAPI);
+			GetCursorPos(ref point);
+			lock (lockerForHook)
+			{
+				// 鼠标动了而钩子没有收到调用：钩子已失效，重新安装
+				if ((point.x != LastMousePostion.X || point.y != LastMousePostion.Y) && TimestampForHook == 0)
+				{
+					ReSetHook();
+				}
+				TimestampForHook = 0;
+			}
+			LastMousePostion = new Point(point.x, point.y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Rectangle Virtual2Real(Rectangle Real)
 		{
-			Rectangle result = default(Rectangle);
+			Rectangle result = RectangleToScreen(Real);
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Rectangle Real2Virtual(Rectangle Virtual)
 		{
-			Rectangle result = default(Rectangle);
+			Rectangle result = RectangleToClient(Virtual);
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Rectangle GetCaptureRectangle(Rectangle TargetWindowRect, double TargetZoomLevel)
 		{
-			Rectangle result = default(Rectangle);
+			int width = (int)(TargetWindowRect.Width / TargetZoomLevel);
+			int height = (int)(TargetWindowRect.Height / TargetZoomLevel);
+			Rectangle result = new Rectangle(TargetWindowRect.X + (TargetWindowRect.Width - width) / 2, TargetWindowRect.Y + (TargetWindowRect.Height - height) / 2, width, height);
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Point GetWindowPoint_FromCaptureRect_TaretSize(Rectangle CaptureRect, Size TargetSize, double TargetZoomLevel)
 		{
-			Point result = default(Point);
+			// 新窗口与截取区域同一中心
+			Point result = new Point(CaptureRect.X + CaptureRect.Width / 2 - TargetSize.Width / 2, CaptureRect.Y + CaptureRect.Height / 2 - TargetSize.Height / 2);
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void WndProc(ref Message m)
 		{
+			if (m.Msg == WM_HOTKEY)
+			{
+				switch (m.WParam.ToInt32())
+				{
+					case ID_SWITCH_VISIBLITY:
+						SwitchVisiblity();
+						break;
+					case ID_ZOOM_BIG:
+						MagnificationCtl.ZoomIn();
+						break;
+					case ID_ZOOM_SMALL:
+						MagnificationCtl.ZoomOut();
+						break;
+				}
+			}
+			base.WndProc(ref m);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ResetHotkey()
 		{
+			UnsetHotkey();
+			SetHotKey();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetHotKey()
 		{
+			RegisterHotKey(ID_SWITCH_VISIBLITY, ReadHotkey(STR_HOTKEY_SWITCH_VISIBLITY));
+			RegisterHotKey(ID_ZOOM_BIG, ReadHotkey(STR_HOTKEY_ZOOM_BIG));
+			RegisterHotKey(ID_ZOOM_SMALL, ReadHotkey(STR_HOTKEY_ZOOM_SMALL));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UnsetHotkey()
 		{
+			MyWin32.UnregisterHotKey(Handle, ID_SWITCH_VISIBLITY);
+			MyWin32.UnregisterHotKey(Handle, ID_ZOOM_BIG);
+			MyWin32.UnregisterHotKey(Handle, ID_ZOOM_SMALL);
+		}
+
+		/// <summary>
+		/// 读快捷键，未存储时取默认值
+		/// </summary>
+		internal static Keys ReadHotkey(string name)
+		{
+			string value = RegistryController.GetValue_String(RegistryRootKeyType.HKEY_CURRENT_USER, STR_HOTKEY_SUBKEY, name);
+			if (value != null)
+			{
+				return (Keys)Enum.Parse(typeof(Keys), value);
+			}
+			switch (name)
+			{
+				case STR_HOTKEY_ZOOM_BIG:
+					return Keys.Control | Keys.Alt | Keys.Up;
+				case STR_HOTKEY_ZOOM_SMALL:
+					return Keys.Control | Keys.Alt | Keys.Down;
+				default:
+					return Keys.Control | Keys.Alt | Keys.M;
+			}
+		}
+
+		/// <summary>
+		/// 注册一个系统快捷键
+		/// </summary>
+		private void RegisterHotKey(int id, Keys key)
+		{
+			uint modifiers = ((key & Keys.Alt) == Keys.Alt ? MOD_ALT : 0) | ((key & Keys.Control) == Keys.Control ? MOD_CONTROL : 0) | ((key & Keys.Shift) == Keys.Shift ? MOD_SHIFT : 0);
+			MyWin32.RegisterHotKey(Handle, id, modifiers, (uint)(key & Keys.KeyCode));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
+			switch (keyData)
+			{
+				case Keys.Up:
+					Top -= 1;
+					return true;
+				case Keys.Down:
+					Top += 1;
+					return true;
+				case Keys.Left:
+					Left -= 1;
+					return true;
+				case Keys.Right:
+					Left += 1;
+					return true;
+			}
 			return base.ProcessDialogKey(keyData);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SwitchVisiblity()
 		{
+			if (Visible)
+			{
+				Hide();
+				return;
+			}
+			Show();
+			SetWindowTopMost();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RunAsyOnUIThread(Action action)
 		{
+			if (IsHandleCreated && !IsDisposed)
+			{
+				BeginInvoke(action);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ChangeMultiLanguage()
 		{
+			Text = App.productName;
+			ContextMenuStrip menu = new ContextMenuStrip();
+			menu.Items.Add(new ToolStripTipMenuItem(App.productName, Color.DodgerBlue, true));
+			menu.Items.Add(new ToolStripTipMenuItem(App.frmMain_MoveTip));
+			menu.Items.Add(new ToolStripSeparator());
+			menu.Items.Add(App.frmMain_ZoomBig, null, (sender, e) => MagnificationCtl.ZoomIn());
+			menu.Items.Add(App.frmMain_ZoomSmall, null, (sender, e) => MagnificationCtl.ZoomOut());
+			menu.Items.Add(App.frmMain_MoveToCenter, null, (sender, e) => MoveToCenter());
+			menu.Items.Add(App.frmMain_Settings, null, (sender, e) =>
+			{
+				using (frmSettings settings = new frmSettings())
+				{
+					settings.ShowDialog(this);
+				}
+			});
+			menu.Items.Add(App.frmMain_Hide, null, (sender, e) => SwitchVisiblity());
+			menu.Items.Add(App.frmMain_Exit, null, (sender, e) => Close());
+			ContextMenuStrip = menu;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void Init()
 		{
+			MagnificationCtl = new Magnification(this);
+			DrawTimer = new SimpleLoopChecker { MainAction = DrawTimer_Tick };
+			AreaSize = new Size(200, 120);
+			ChangeMultiLanguage();
+			ChangeSize();
+			MoveToCenter();
+			Cursor = NormalMoveCur;
+			Inited = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
+			if (e.Button == MouseButtons.Left)
+			{
+				HandlerOnMouseUp();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
+			if (e.Button == MouseButtons.Left && Cursor == SuperMoveCur)
+			{
+				Point now = Control.MousePosition;
+				Location = new Point(Left + now.X - LastMousePostion.X, Top + now.Y - LastMousePostion.Y);
+				LastMousePostion = now;
+				DrawData();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmMain_Load(object sender, EventArgs e)
 		{
+			SetWindowLong(Handle, GWL_EXSTYLE, GetWindowLong(Handle, GWL_EXSTYLE) | WS_EX_LAYERED);
+			SetLayeredWindowAttributes(Handle, 0, 255, LWA_ALPHA);
+			SetWindowTopMost();
+			SetHotKey();
+			DrawTimer.StartWithRunImmediately();
+		}
+
+		private void frmMain_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left)
+			{
+				HandlerOnMouseDown();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmMain_SizeChanged(object sender, EventArgs e)
 		{
+			if (Inited)
+			{
+				DrawData();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawTimer_Tick()
 		{
+			// 上一帧未画完则跳过本帧
+			if (Interlocked.Exchange(ref DrawingLocker, 1) == 1)
+			{
+				return;
+			}
+			RunAsyOnUIThread(() =>
+			{
+				try
+				{
+					MakeHookAlive();
+					DrawData();
+				}
+				finally
+				{
+					Interlocked.Exchange(ref DrawingLocker, 0);
+				}
+			});
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			DrawTimer.Pause();
+			UnsetHotkey();
+			UnsetHook();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
+			this.SuspendLayout();
+			// 
+			// frmMain
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackColor = System.Drawing.Color.Black;
+			this.ClientSize = new System.Drawing.Size(400, 240);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+			this.Name = "frmMain";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+			this.TopMost = true;
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
+			this.Load += new System.EventHandler(this.frmMain_Load);
+			this.SizeChanged += new System.EventHandler(this.frmMain_SizeChanged);
+			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseDown);
+			this.ResumeLayout(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
