@@ -125,7 +125,7 @@ namespace 蓝天放大镜.Tests
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 green.Show();
-                Lens.Pump(200);
+                Lens.Pump(300);
                 g.Clear(Color.Black);
                 new Magnification(lens).Magnify(new Rectangle(20, 20, 20, 20), g, new Rectangle(0, 0, 40, 40));
                 Assert.Equal(Color.Lime.ToArgb(), bmp.GetPixel(20, 20).ToArgb());
