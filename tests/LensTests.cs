@@ -188,8 +188,10 @@ namespace 蓝天放大镜.Tests
                 // the pointer moved and the hook heard nothing: it is installed anew
                 Lens.Set(lens, "LastMousePostion", new Point(-1, -1));
                 Lens.Set(lens, "TimestampForHook", 0);
+                Cursor.Position = new Point(300, 200);
                 lens.MakeHookAlive();
                 Assert.NotEqual(hook, Lens.Get<IntPtr>(lens, "hwndHook"));
+                Assert.Equal(new Point(300, 200), Lens.Get<Point>(lens, "LastMousePostion"));
 
                 Lens.Call(lens, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                 Assert.Equal(IntPtr.Zero, Lens.Get<IntPtr>(lens, "hwndHook"));

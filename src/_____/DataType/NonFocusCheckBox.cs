@@ -9,8 +9,8 @@ namespace 蓝天放大镜.DataType
         {
             get
             {
-                // Always true, so focus cues are drawn even without keyboard navigation.
-                return true;
+                // Never true, so no focus cues are drawn, even while the box has focus.
+                return false;
             }
         }
     }
