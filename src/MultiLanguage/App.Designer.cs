@@ -19,7 +19,7 @@ namespace 蓝天放大镜.MultiLanguage {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    resourceMan = new global::System.Resources.ResourceManager("蓝天放大镜._____.MultiLanguage.App", typeof(App).Assembly);
+                    resourceMan = new global::System.Resources.ResourceManager("蓝天放大镜.MultiLanguage.App", typeof(App).Assembly);
                 }
                 return resourceMan;
             }
