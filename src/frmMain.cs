@@ -3,7 +3,6 @@ namespace 蓝天放大镜
 	using System;
 	using System.Diagnostics;
 	using System.Drawing;
-	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using System.Threading;
 	using System.Windows.Forms;
@@ -231,20 +230,17 @@ namespace 蓝天放大镜
 		[DllImport("user32.dll", EntryPoint = "WindowFromPoint")]
 		private static extern IntPtr WindowFromPoint(POINTAPI Point);
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ChangedScale(ZoomScale data)
 		{
 			ChangeSize();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool PreBecomeBigger()
 		{
 			// Zooming in is allowed only after initialization has finished.
 			return Inited;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ChangeSize()
 		{
 			double zoom = (double)MagnificationCtl.Scale;
@@ -256,26 +252,22 @@ namespace 蓝天放大镜
 
 		public bool Inited
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_Inited;
 			}
 			// Only this class can mark the form as initialized.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			private set
 			{
 				m_Inited = value;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmMain()
 		{
 			InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void HandlerOnMouseDown()
 		{
 			LastMousePostion = Control.MousePosition;
@@ -292,27 +284,23 @@ namespace 蓝天放大镜
 			SendMessage(Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void HandlerOnMouseUp()
 		{
 			UnsetHook();
 			Cursor = NormalMoveCur;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetWindowTopMost()
 		{
 			SetWindowPos(Handle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void MoveToCenter()
 		{
 			Rectangle screen = Screen.FromControl(this).Bounds;
 			Location = new Point(screen.X + (screen.Width - Width) / 2, screen.Y + (screen.Height - Height) / 2);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawData()
 		{
 			double zoom = (double)MagnificationCtl.Scale;
@@ -332,7 +320,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetHook()
 		{
 			lock (lockerForHook)
@@ -341,7 +328,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UnsetHook()
 		{
 			lock (lockerForHook)
@@ -350,7 +336,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReSetHook()
 		{
 			lock (lockerForHook)
@@ -360,7 +345,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetHookDetailed()
 		{
 			if (hwndHook != IntPtr.Zero)
@@ -375,7 +359,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UnsetHookDetailed()
 		{
 			if (hwndHook == IntPtr.Zero)
@@ -386,7 +369,6 @@ namespace 蓝天放大镜
 			hwndHook = IntPtr.Zero;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ProcessMouse(int nCode, IntPtr wParam, IntPtr lParam)
 		{
 			TimestampForHook = Environment.TickCount;
@@ -399,7 +381,6 @@ namespace 蓝天放大镜
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool IsWeNeed(IntPtr lParam)
 		{
 			// 事件落在放大镜上
@@ -408,7 +389,6 @@ namespace 蓝天放大镜
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void MakeHookAlive()
 		{
 			if (hwndHook == IntPtr.Zero)
@@ -429,21 +409,18 @@ namespace 蓝天放大镜
 			LastMousePostion = new Point(point.x, point.y);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Rectangle Virtual2Real(Rectangle Real)
 		{
 			Rectangle result = RectangleToScreen(Real);
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Rectangle Real2Virtual(Rectangle Virtual)
 		{
 			Rectangle result = RectangleToClient(Virtual);
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Rectangle GetCaptureRectangle(Rectangle TargetWindowRect, double TargetZoomLevel)
 		{
 			int width = (int)(TargetWindowRect.Width / TargetZoomLevel);
@@ -452,7 +429,6 @@ namespace 蓝天放大镜
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Point GetWindowPoint_FromCaptureRect_TaretSize(Rectangle CaptureRect, Size TargetSize, double TargetZoomLevel)
 		{
 			// 新窗口与截取区域同一中心
@@ -460,7 +436,6 @@ namespace 蓝天放大镜
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void WndProc(ref Message m)
 		{
 			if (m.Msg == WM_HOTKEY)
@@ -481,14 +456,12 @@ namespace 蓝天放大镜
 			base.WndProc(ref m);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ResetHotkey()
 		{
 			UnsetHotkey();
 			SetHotKey();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetHotKey()
 		{
 			RegisterHotKey(ID_SWITCH_VISIBLITY, ReadHotkey(STR_HOTKEY_SWITCH_VISIBLITY));
@@ -496,7 +469,6 @@ namespace 蓝天放大镜
 			RegisterHotKey(ID_ZOOM_SMALL, ReadHotkey(STR_HOTKEY_ZOOM_SMALL));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UnsetHotkey()
 		{
 			MyWin32.UnregisterHotKey(Handle, ID_SWITCH_VISIBLITY);
@@ -534,7 +506,6 @@ namespace 蓝天放大镜
 			MyWin32.RegisterHotKey(Handle, id, modifiers, (uint)(key & Keys.KeyCode));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
 			switch (keyData)
@@ -555,7 +526,6 @@ namespace 蓝天放大镜
 			return base.ProcessDialogKey(keyData);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SwitchVisiblity()
 		{
 			if (Visible)
@@ -567,7 +537,6 @@ namespace 蓝天放大镜
 			SetWindowTopMost();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RunAsyOnUIThread(Action action)
 		{
 			if (IsHandleCreated && !IsDisposed)
@@ -576,7 +545,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ChangeMultiLanguage()
 		{
 			Text = App.productName;
@@ -599,7 +567,6 @@ namespace 蓝天放大镜
 			ContextMenuStrip = menu;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void Init()
 		{
 			MagnificationCtl = new Magnification(this);
@@ -612,7 +579,6 @@ namespace 蓝天放大镜
 			Inited = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
@@ -622,7 +588,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
@@ -635,7 +600,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmMain_Load(object sender, EventArgs e)
 		{
 			SetWindowLong(Handle, GWL_EXSTYLE, GetWindowLong(Handle, GWL_EXSTYLE) | WS_EX_LAYERED);
@@ -653,7 +617,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmMain_SizeChanged(object sender, EventArgs e)
 		{
 			if (Inited)
@@ -662,7 +625,6 @@ namespace 蓝天放大镜
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawTimer_Tick()
 		{
 			// 上一帧未画完则跳过本帧
@@ -684,7 +646,6 @@ namespace 蓝天放大镜
 			});
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			DrawTimer.Pause();
@@ -692,7 +653,6 @@ namespace 蓝天放大镜
 			UnsetHook();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -702,7 +662,6 @@ namespace 蓝天放大镜
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
@@ -724,7 +683,6 @@ namespace 蓝天放大镜
 			this.ResumeLayout(false);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static frmMain()
 		{
 			SuperMoveIco = Properties.Resources.Move_Super;

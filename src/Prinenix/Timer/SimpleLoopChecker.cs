@@ -9,7 +9,6 @@ namespace Prinenix.Timer
     public sealed class SimpleLoopChecker : BasicTimer<Action>
     {
         #region Override
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void MainDeal()
         {
 #pragma warning disable CA1806 // 不检查未使用结果（PInvoke 非 Windows 不会成功，不必检查）
@@ -22,7 +21,6 @@ namespace Prinenix.Timer
 
 
         #region Method
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StartWithRunImmediately()
         {
             Status = Status.Created;
@@ -37,19 +35,16 @@ namespace Prinenix.Timer
             Thread.Start();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Pause()
         {
             Status = Status.Paused;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Continue()
         {
             Status = Status.Started;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ContinueWithRunImmediately()
         {
             Status = Status.Started;
