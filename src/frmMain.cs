@@ -377,16 +377,14 @@ namespace 蓝天放大镜
 				MSLLHOOKSTRUCT data = (MSLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(MSLLHOOKSTRUCT));
 				((frmMain)FromHandle(WindowFromPoint(data.pt))).HandlerOnMouseUp();
 			}
-			int result = CallNextHookEx(hwndHook, nCode, wParam, lParam);
-			return result;
+			return CallNextHookEx(hwndHook, nCode, wParam, lParam);
 		}
 
 		private static bool IsWeNeed(IntPtr lParam)
 		{
 			// 事件落在放大镜上
 			MSLLHOOKSTRUCT data = (MSLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(MSLLHOOKSTRUCT));
-			bool result = FromHandle(WindowFromPoint(data.pt)) is frmMain;
-			return result;
+			return FromHandle(WindowFromPoint(data.pt)) is frmMain;
 		}
 
 		public void MakeHookAlive()
@@ -409,31 +407,27 @@ namespace 蓝天放大镜
 			LastMousePostion = new Point(point.x, point.y);
 		}
 
-		private Rectangle Virtual2Real(Rectangle Real)
+		private Rectangle Virtual2Real(Rectangle Virtual)
 		{
-			Rectangle result = RectangleToScreen(Real);
-			return result;
+			return RectangleToScreen(Virtual);
 		}
 
-		private Rectangle Real2Virtual(Rectangle Virtual)
+		private Rectangle Real2Virtual(Rectangle Real)
 		{
-			Rectangle result = RectangleToClient(Virtual);
-			return result;
+			return RectangleToClient(Real);
 		}
 
 		private Rectangle GetCaptureRectangle(Rectangle TargetWindowRect, double TargetZoomLevel)
 		{
 			int width = (int)(TargetWindowRect.Width / TargetZoomLevel);
 			int height = (int)(TargetWindowRect.Height / TargetZoomLevel);
-			Rectangle result = new Rectangle(TargetWindowRect.X + (TargetWindowRect.Width - width) / 2, TargetWindowRect.Y + (TargetWindowRect.Height - height) / 2, width, height);
-			return result;
+			return new Rectangle(TargetWindowRect.X + (TargetWindowRect.Width - width) / 2, TargetWindowRect.Y + (TargetWindowRect.Height - height) / 2, width, height);
 		}
 
 		private Point GetWindowPoint_FromCaptureRect_TaretSize(Rectangle CaptureRect, Size TargetSize, double TargetZoomLevel)
 		{
 			// 新窗口与截取区域同一中心
-			Point result = new Point(CaptureRect.X + CaptureRect.Width / 2 - TargetSize.Width / 2, CaptureRect.Y + CaptureRect.Height / 2 - TargetSize.Height / 2);
-			return result;
+			return new Point(CaptureRect.X + CaptureRect.Width / 2 - TargetSize.Width / 2, CaptureRect.Y + CaptureRect.Height / 2 - TargetSize.Height / 2);
 		}
 
 		protected override void WndProc(ref Message m)
