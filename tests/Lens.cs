@@ -56,9 +56,10 @@ namespace 蓝天放大镜.Tests
             return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
         }
 
-        public static void Hotkey(frmMain lens, int id)
+        /// <summary>Sends the hotkey message of the lens's id constant with that name.</summary>
+        public static void Hotkey(frmMain lens, string id)
         {
-            Message m = Message.Create(lens.Handle, WM_HOTKEY, (IntPtr)id, IntPtr.Zero);
+            Message m = Message.Create(lens.Handle, WM_HOTKEY, (IntPtr)Get<int>(lens, id), IntPtr.Zero);
             object[] args = { m };
             Call(lens, "WndProc", args);
         }

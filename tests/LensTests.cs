@@ -34,7 +34,7 @@ namespace 蓝天放大镜.Tests
                 Assert.True(lens.Inited);
                 Assert.Equal(FormBorderStyle.None, lens.FormBorderStyle);
                 Assert.True(lens.TopMost);
-                Assert.NotEqual(0, Lens.GetWindowLong(lens.Handle, -20) & 0x80000);
+                Assert.NotEqual(0, Lens.GetWindowLong(lens.Handle, Lens.Get<int>(lens, "GWL_EXSTYLE")) & Lens.Get<int>(lens, "WS_EX_LAYERED"));
                 Assert.Equal(new Size(400, 240), lens.Size);
                 Rectangle screen = Screen.FromControl(lens).Bounds;
                 Assert.Equal(new Point(screen.Width / 2, screen.Height / 2), Center(lens));
@@ -50,20 +50,20 @@ namespace 蓝天放大镜.Tests
                 lens.Location = new Point(100, 50);
                 Point center = Center(lens);
 
-                Lens.Hotkey(lens, 201);
+                Lens.Hotkey(lens, "ID_ZOOM_BIG");
                 Assert.Equal(new Size(600, 360), lens.Size);
                 Assert.Equal(center, Center(lens));
 
                 for (int i = 0; i < 7; i++)
                 {
-                    Lens.Hotkey(lens, 201);
+                    Lens.Hotkey(lens, "ID_ZOOM_BIG");
                 }
                 Assert.Equal(new Size(1600, 960), lens.Size);
                 Assert.Equal(center, Center(lens));
 
                 for (int i = 0; i < 7; i++)
                 {
-                    Lens.Hotkey(lens, 202);
+                    Lens.Hotkey(lens, "ID_ZOOM_SMALL");
                 }
                 Assert.Equal(new Size(400, 240), lens.Size);
                 Assert.Equal(center, Center(lens));
@@ -87,9 +87,9 @@ namespace 蓝天放大镜.Tests
         {
             using (frmMain lens = Lens.Start())
             {
-                Lens.Hotkey(lens, 200);
+                Lens.Hotkey(lens, "ID_SWITCH_VISIBLITY");
                 Assert.False(lens.Visible);
-                Lens.Hotkey(lens, 200);
+                Lens.Hotkey(lens, "ID_SWITCH_VISIBLITY");
                 Assert.True(lens.Visible);
                 lens.Close();
             }
@@ -150,7 +150,7 @@ namespace 蓝天放大镜.Tests
         }
 
         [Fact]
-        public void Menu_HoldsTheTipsThenTheJobs()
+        public void Menu_HoldsTheTipsThenTheCommands()
         {
             using (frmMain lens = Lens.Start())
             {
