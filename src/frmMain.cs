@@ -190,7 +190,7 @@ namespace 蓝天放大镜
 		private static extern int GetWindowLong(IntPtr hwnd, int nIndex);
 
 		[DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-		private static extern int SetWindowLong(IntPtr hwnd, int nIndex, int dwNewint);
+		private static extern int SetWindowLong(IntPtr hwnd, int nIndex, int dwNewLong);
 
 		[DllImport("user32.dll", EntryPoint = "SetLayeredWindowAttributes")]
 		private static extern int SetLayeredWindowAttributes(IntPtr hwnd, uint crKey, byte bAlpha, uint dwFlags);
